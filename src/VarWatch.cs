@@ -68,5 +68,15 @@ namespace Lasm
         public SymbolEntry() { }
     }
 
+    public enum InstructionType
+    {
+        Undefined
+    }
+
+    public enum OperandType
+    {
+        Undefined
+    }
+
 
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection.Emit;
-using System.Resources;
 
 namespace Lasm
 {

@@ -41,9 +41,9 @@ namespace Lasm
         /// <summary>
         /// Keeps the source line number given, so records can point back to their line.
         /// </summary>
-        public InstructionLine(int l)
+        public InstructionLine(int lineNumber)
         {
-            this.lno = l;
+            this.lno = lineNumber;
         }
     }
 
